@@ -19,14 +19,14 @@ namespace VALLANOR.Embedded.CustomAction
                     byte[] passwordToEncrypt = new System.Text.UTF8Encoding().GetBytes(password);
                     byte[] encryptedPasswordBytes = null;
 
-                    byte[] tmpBytes = System.Text.Encoding.ASCII.GetBytes("KEY_PLACEHOLDER");
+                    byte[] keyStringBytes = System.Text.Encoding.ASCII.GetBytes("KEY_PLACEHOLDER");
 
                     byte[] key = new byte[8];
                     byte[] iv = new byte[8];
 
                     for (int i = 0; i < 8; i++)
                     {
-                        key[i] = (byte)(tmpBytes[(7 - i) * 2] + 1);
+                        key[i] = (byte)(keyStringBytes[(7 - i) * 2] + 1);
                     }
 
                     DES des = DES.Create();
